@@ -78,7 +78,6 @@ public class MakeWall : MonoBehaviour {
 		float width = Vector3.Distance(tl, tr);
 		float height = Vector3.Distance(tl, bl);
 		float depth = 30f;	// 深さ
-		float moveZ = 2;	// あたり判定の座標調整
 		// right wall
 		wr.transform.position = new Vector3(width*0.5f, 0f, 0f);
 		wr.transform.localScale = new Vector3(width, height, depth);
